@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class reached : MonoBehaviour
+{
+    public GameObject losspanel;
+}
