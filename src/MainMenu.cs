@@ -57,9 +57,9 @@ public class MainMenu : MonoBehaviour
 
         }
 
-        // Past level 30 the saved level keeps rising, but a random scene with build index 1 to 30
+        // From level 30 on the saved level keeps rising, but a random scene with build index 1 to 30
         // is loaded, since the int Range excludes 31.
-        if (PlayerPrefs.GetInt("level")>30) 
+        if (PlayerPrefs.GetInt("level")>=30) 
         {
             PlayerPrefs.SetInt("level", PlayerPrefs.GetInt("level")+1);
             SceneManager.LoadScene(Random.Range(1,31));

@@ -36,8 +36,12 @@ public class MainMenuTests
         PlayerPrefs.SetInt("level", 4);
         Assert.Equal("level 5\nLoadScene 5\nlevel 6\nLoadScene 6\n插屏\ncurrentActivity.GameWin()\nlevel 7\nLoadScene 7\n",
             Run("nextlevel", "nextlevel", "nextlevel"));
-        PlayerPrefs.SetInt("level", 31);
-        Assert.Matches("^level 32\nLoadScene ([1-9]|[12][0-9]|30)\n$", Run("nextlevel"));
+        SceneManager.LoadScene(30);
+        foreach (var level in new[] { 30, 31 })
+        {
+            PlayerPrefs.SetInt("level", level);
+            Assert.Matches($"^level {level + 1}\nLoadScene ([1-9]|[12][0-9]|30)\n$", Run("nextlevel"));
+        }
     }
 
     [Fact]
